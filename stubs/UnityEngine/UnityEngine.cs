@@ -8,9 +8,9 @@ namespace UnityEngine
 {
     public struct Vector3
     {
-        public float x, y, z;
+        public float x, y;
 
-        public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
+        public Vector3(float x, float y) { this.x = x; this.y = y; }
     }
 
     public struct Vector2
@@ -19,7 +19,7 @@ namespace UnityEngine
 
         public Vector2(float x, float y) { this.x = x; this.y = y; }
 
-        public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0f);
+        public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y);
     }
 
     public class GameObject
