@@ -3,7 +3,6 @@ using UnityEngine.UI;
 
 public class main2 : MonoBehaviour
 {
-    private int x;
     public Button[] buttons;
     public Transform point;
     public static float positionX;
