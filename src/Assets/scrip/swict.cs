@@ -5,7 +5,7 @@ public class swict : MonoBehaviour
 {
 
     public Button[] buttons;
-    private bool[] activeButtons;
+    private bool[] activeObjects;
     public GameObject[] objects;
     public static RectTransform point;
 
@@ -18,13 +18,13 @@ public class swict : MonoBehaviour
         point = GameObject.Find("point").GetComponent<RectTransform>();
         
 
-        activeButtons = new bool[objects.Length];
+        activeObjects = new bool[objects.Length];
 
-        activeButtons[0] = true;
+        activeObjects[0] = true;
 
         for (int i = 1; i < buttons.Length; i++)
         {
-            activeButtons[i] = false;
+            activeObjects[i] = false;
         }
 
         buttons[0].onClick.AddListener(positif1);
@@ -66,35 +66,35 @@ public class swict : MonoBehaviour
     {
         for (int i = 0; i < objects.Length; i++)
         {
-            objects[i].SetActive(activeButtons[i]);
+            objects[i].SetActive(activeObjects[i]);
         }
 
     }
 
     private void positif1()
     {
-        if(activeButtons[0] == true)
+        if(activeObjects[0] == true)
         {
-            activeButtons[0] = false;
-            activeButtons[1] = true;
+            activeObjects[0] = false;
+            activeObjects[1] = true;
             main1.active = false;
             Debug.Log("Button 1 clicked");
             
         }
 
-         else if(activeButtons[1] == true)
+         else if(activeObjects[1] == true)
         {
-            activeButtons[1] = false;
-            activeButtons[2] = true;
+            activeObjects[1] = false;
+            activeObjects[2] = true;
             main2.active = false;
             Debug.Log("Button 1 clicked 2");
             
         }
 
-         else if(activeButtons[2] == true)
+         else if(activeObjects[2] == true)
         {
-            activeButtons[2] = false;
-            activeButtons[3] = true;
+            activeObjects[2] = false;
+            activeObjects[3] = true;
             main3.active = false;
             Debug.Log("Button 1 clicked 3");
         }
@@ -102,26 +102,26 @@ public class swict : MonoBehaviour
 
     private void negatif2()
     {
-        if(activeButtons[1] == true)
+        if(activeObjects[1] == true)
         {
-            activeButtons[1] = false;
-            activeButtons[0] = true;
+            activeObjects[1] = false;
+            activeObjects[0] = true;
             main2.active = false;
             Debug.Log("Button 2 clicked");
         }
 
-        else if(activeButtons[2] == true)
+        else if(activeObjects[2] == true)
         {
-            activeButtons[2] = false;
-            activeButtons[1] = true;
+            activeObjects[2] = false;
+            activeObjects[1] = true;
             main3.active = false;
             Debug.Log("Button 2 clicked 2");
         }
         
-        else if(activeButtons[3] == true)
+        else if(activeObjects[3] == true)
         {
-            activeButtons[3] = false;
-            activeButtons[2] = true;
+            activeObjects[3] = false;
+            activeObjects[2] = true;
             main4.active = false;
             Debug.Log("Button 2 clicked 3");
         }
